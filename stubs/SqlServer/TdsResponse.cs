@@ -131,29 +131,32 @@ namespace SqlServer
 			for (int i = 0; i < aValues.Length; i++)
 			{
 				object value = aValues[i];
-				bool bNull = value == null || value is DBNull;
+				if (value == null || value is DBNull)
+				{
+					if (aTypes[i] == ColumnType.NVarChar)
+						m_writer.Write(ushort.MaxValue);
+					else
+						m_writer.Write((byte)0);
+					continue;
+				}
 				switch (aTypes[i])
 				{
 					case ColumnType.Int:
-						m_writer.Write(bNull ? (byte)0 : (byte)4);
-						if (!bNull)
-							m_writer.Write(Convert.ToInt32(value));
+						m_writer.Write((byte)4);
+						m_writer.Write(Convert.ToInt32(value));
 						break;
 					case ColumnType.BigInt:
-						m_writer.Write(bNull ? (byte)0 : (byte)8);
-						if (!bNull)
-							m_writer.Write(Convert.ToInt64(value));
+						m_writer.Write((byte)8);
+						m_writer.Write(Convert.ToInt64(value));
 						break;
 					case ColumnType.Float:
-						m_writer.Write(bNull ? (byte)0 : (byte)8);
-						if (!bNull)
-							m_writer.Write(Convert.ToDouble(value));
+						m_writer.Write((byte)8);
+						m_writer.Write(Convert.ToDouble(value));
 						break;
 					default:
-						byte[] abText = bNull ? null : Encoding.Unicode.GetBytes(Convert.ToString(value, System.Globalization.CultureInfo.InvariantCulture));
-						m_writer.Write(bNull ? ushort.MaxValue : (ushort)abText.Length);
-						if (!bNull)
-							m_writer.Write(abText);
+						byte[] abText = Encoding.Unicode.GetBytes(Convert.ToString(value, System.Globalization.CultureInfo.InvariantCulture));
+						m_writer.Write((ushort)abText.Length);
+						m_writer.Write(abText);
 						break;
 				}
 			}
