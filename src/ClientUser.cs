@@ -52,9 +52,8 @@ namespace Interfaces
 				return false;
 			else
 			{
-				// Equality compares hash codes, so distinct IP and date pairs that collide in hash
-				// are treated as equal.
-				bool flag = user.GetHashCode() == this.GetHashCode();
+				// Equality compares IP and date, the same fields the hash combines.
+				bool flag = user.ip == this.ip && user.date == this.date;
 				return flag;
 			}
 		}

@@ -25,7 +25,7 @@ namespace Interfaces.Databases
 			SqlDataAdapter command;
 
 			// Up to five attempts; each failure is logged, waits five seconds and replaces the
-			// connection before trying again.
+			// connection before trying again, and the last failure is thrown to the caller.
 			for (i = 0; i < m_iRetries; i++)
 			{
 				try
@@ -42,6 +42,11 @@ namespace Interfaces.Databases
 				{
 					Logger.WriteLine("Exception executing query, attempting again");
 					Logger.WriteLine(exception.ToString());
+					if (i == m_iRetries - 1)
+					{
+						conn.Close();
+						throw;
+					}
 					Reconnect(ref conn);
 					continue;
 				}
@@ -79,6 +84,11 @@ namespace Interfaces.Databases
 				{
 					Logger.WriteLine("Exception executing query, attempting again");
 					Logger.WriteLine(exception.ToString());
+					if (i == m_iRetries - 1)
+					{
+						conn.Close();
+						throw;
+					}
 					Reconnect(ref conn);
                     continue;
 				}

@@ -57,6 +57,11 @@ namespace Interfaces.Tests
 				Assert.Equal(2, dtResults.Rows.Count);
 				Assert.Equal(new object[] { 1, "pen", 1.5 }, dtResults.Rows[0].ItemArray);
 				Assert.Equal(new object[] { 2, DBNull.Value, 2.25 }, dtResults.Rows[1].ItemArray);
+
+				// A row whose key is already stored fails on every attempt, and Insert says so.
+				DataTable dtDuplicate = dtItems.Clone();
+				dtDuplicate.Rows.Add(1, "ink", 3.0);
+				Assert.Throws<SqlException>(() => database.Insert(dtDuplicate));
 			}
 		}
 
