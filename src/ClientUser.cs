@@ -40,9 +40,7 @@ namespace Interfaces
 		/// </summary>
 		public override int GetHashCode()
 		{
-			string str = this.ip + this.date;
-			int i = str.GetHashCode();
-			return i;
+			return (this.ip + this.date).GetHashCode();
 		}
 
 		public override bool Equals(object obj)
@@ -53,8 +51,7 @@ namespace Interfaces
 			else
 			{
 				// Equality compares IP and date, the same fields the hash combines.
-				bool flag = user.ip == this.ip && user.date == this.date;
-				return flag;
+				return user.ip == this.ip && user.date == this.date;
 			}
 		}
 

@@ -53,8 +53,6 @@ namespace Interfaces
 			this.password = password;
 			this.host = host;
 			this.port = port;
-			// Assigns files a second time with the same value; this has no further effect.
-			this.files = files;
 		}
 	}
 }

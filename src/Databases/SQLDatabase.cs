@@ -66,7 +66,7 @@ namespace Interfaces.Databases
 			var conn = new SqlConnection(GetConnectionString());
 			// The table name must be a database table name, since it is joined straight into the
 			// select.
-			var strQuery = "select * from " + dtDataTable.TableName.ToString();
+			var strQuery = "select * from " + dtDataTable.TableName;
 
 			for (int i = 0; i < m_iRetries; i++)
 			{

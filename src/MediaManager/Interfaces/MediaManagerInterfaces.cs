@@ -45,10 +45,10 @@ CharSet = CharSet.Unicode)]
             textData = new char[MAX_STRING];
             if (!string.IsNullOrEmpty(valueStr))
             {
-                Array.Copy(valueStr.ToCharArray(), textData, valueStr.ToCharArray().Length);
+                Array.Copy(valueStr.ToCharArray(), textData, valueStr.Length);
                 // The count is in UTF-16 chars, not bytes. For "Abc" it is 3, and chars 3 to 259
                 // stay zero.
-                textCount = valueStr.ToCharArray().Length;
+                textCount = valueStr.Length;
             }
             else
             {
